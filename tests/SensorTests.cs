@@ -29,6 +29,7 @@ namespace Sensor
         public void HIDCodeToKeyNumbersMappedCodesOnly()
         {
             Assert.Equal(65, HIDToKeysConverter.HIDCodeToKey(0x04));
+            Assert.Equal((int)Keys.Apps, HIDToKeysConverter.HIDCodeToKey(0x65));
             Assert.Equal(-1, HIDToKeysConverter.HIDCodeToKey(0x32));
         }
     }

@@ -137,7 +137,7 @@ namespace Sensor
         { 0xE6, Keys.RMenu },       // Right Alt
         { 0xE4, Keys.RControlKey },  // Right Control
         { 0xE5, Keys.RShiftKey },    // Right Shift
-        { 0x76, Keys.Apps },      // Context Menu (Application key)
+        { 0x65, Keys.Apps },      // Context Menu (Application key)
         { 0xE7, Keys.RWin },         // Right GUI (Command/Windows)
     };
         public static string HIDCodeToKeysString(byte hidCode)
@@ -149,7 +149,7 @@ namespace Sensor
                 // members that share a number, like Prior and PageUp, either name may come back.
                 return key.ToString();
             }
-            // Unmapped codes land here, including gaps such as 0x32 and 0x64 to 0x67.
+            // Unmapped codes land here, including gaps such as 0x32, 0x64, 0x66 and 0x67.
             return "Unknown Key";
         }
 
